@@ -86,7 +86,7 @@ namespace YSD_FM_CONTRACT_QTY_CHECK {
         }
         
         public void CopyTo(YSD_DS_0043[] Array, int Index) {
-            ((System.Collections.ICollection)(this.List)).CopyTo(Array, Index);
+            this.List.CopyTo(Array, Index);
         }
     }
     #endregion
