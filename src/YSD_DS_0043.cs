@@ -10,7 +10,7 @@ namespace YSD_FM_CONTRACT_QTY_CHECK {
     [System.Web.Services.WebServiceBindingAttribute(Name="dummy.Binding", Namespace="urn:sap-com:document:sap:rfc:functions")]
     public class SAPProxy1 : SAPClient {
         /// <summary>
-        /// Public constant holding the "NO_DATA" text. The invoke method shown here never reads it.
+        /// The exception the function raises when the contract has no items. Callers compare with it; the proxy never reads it.
         /// </summary>
         public const string No_Data = "NO_DATA";
 
